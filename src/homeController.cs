@@ -20,7 +20,7 @@ namespace MvcApplication1.Controllers
             ViewBag.flag = true;
             try
             {
-                if (Request.Cookies["email"].Value == "")
+                if ((Request.Cookies["email"]?.Value ?? "") == "")
                     ViewBag.flag = false;
             }
             catch (Exception) { }
@@ -53,7 +53,7 @@ namespace MvcApplication1.Controllers
             ViewBag.flag = true;
             try
             {
-                if (Request.Cookies["email"].Value == "")
+                if ((Request.Cookies["email"]?.Value ?? "") == "")
                     ViewBag.flag = false;
             }
             catch (Exception) { }
@@ -72,7 +72,7 @@ namespace MvcApplication1.Controllers
             ViewBag.flag = true;
             try
             {
-                if (Request.Cookies["email"].Value == "")
+                if ((Request.Cookies["email"]?.Value ?? "") == "")
                     ViewBag.flag = false;
             }
             catch (Exception) { }
